@@ -1,0 +1,4 @@
+public class ConfigFighter
+{
+    public ConfigFighterRecord[] records;
+}

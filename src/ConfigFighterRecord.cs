@@ -1,0 +1,4 @@
+public class ConfigFighterRecord
+{
+    public string image;
+}

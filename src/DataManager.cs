@@ -1,0 +1,5 @@
+public class DataManager : Singleton<DataManager>
+{
+    public bool isSoundOn = true;
+    public bool isMusicOn = true;
+}

@@ -1,0 +1,5 @@
+public class GlobalGUI : ManualSingletonMono<GlobalGUI>
+{
+    public LoadMainMenu loadMainMenu;
+    public LoadUIView loadUIView;
+}

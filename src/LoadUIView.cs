@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+public class LoadUIView : MonoBehaviour
+{
+    public void StartoadView(Action callback)
+    {
+        gameObject.SetActive(true);
+        callback();
+    }
+
+    public void EndLoadView()
+    {
+        gameObject.SetActive(false);
+    }
+}

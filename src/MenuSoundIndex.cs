@@ -1,0 +1,5 @@
+public enum MenuSoundIndex
+{
+    CLICK,
+    BACK
+}

@@ -1,0 +1,11 @@
+public enum ViewIndex
+{
+    EmptyView,
+    MenuView,
+    SettingView,
+    CreditView,
+    ArcadeView,
+    UnlockFighterView,
+    PauseView,
+    HelpView
+}
