@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class LoadUIView : MonoBehaviour
 {
-    public void StartoadView(Action callback)
+    public void StartLoadView(Action callback)
     {
         gameObject.SetActive(true);
         callback();

@@ -57,7 +57,7 @@ public class SettingView : View {
 	public void OnCredit(){
 		AudioManager.I.PlaySound (MenuSoundIndex.CLICK);
 		// The view switch runs only inside the callback, once the loading transition has started.
-		GlobalGUI.I.loadUIView.StartoadView (delegate() 
+		GlobalGUI.I.loadUIView.StartLoadView (delegate() 
 		{
 			ViewManager.SwitchView(ViewIndex.CreditView);
 		});
@@ -65,7 +65,7 @@ public class SettingView : View {
 
 	public void OnClose(){
 		AudioManager.I.PlaySound (MenuSoundIndex.BACK);
-		GlobalGUI.I.loadUIView.StartoadView (delegate() 
+		GlobalGUI.I.loadUIView.StartLoadView (delegate() 
 		{
 			ViewManager.BackEmptyWithView(ViewIndex.MenuView);
 		});
