@@ -22,7 +22,7 @@ public class GameConfig
     /// <summary>
     /// Format strings for Resources.Load paths; {0} takes the asset name.
     /// </summary>
-    public const string FIGHETR_CONFIG_PATH = "CharacterInfo/{0}";
+    public const string FIGHTER_CONFIG_PATH = "CharacterInfo/{0}";
     public const string INTRO_PATH = "UI/Intro/{0}";
     public const string MENU_AVATAR_PATH = "UI/MenuAvatar/{0}";
     /// <summary>
